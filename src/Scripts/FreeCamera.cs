@@ -30,11 +30,11 @@ public class FreeCamera : MonoBehaviour
 
         transform.Translate(vec * tick * moveSpeed);
 
-        float rs = 2.0f;//rotate speed
+        float rotateSpeed = 2.0f;
 
-        transform.RotateAround(Vector3.up, tick * Input.GetAxis("Mouse X") * rs);
+        transform.RotateAround(Vector3.up, tick * Input.GetAxis("Mouse X") * rotateSpeed);
         Vector3 right = transform.rotation * Vector3.right;
-        transform.RotateAround(right, (-tick) * Input.GetAxis("Mouse Y") * rs);
+        transform.RotateAround(right, (-tick) * Input.GetAxis("Mouse Y") * rotateSpeed);
          
 	}
 }
