@@ -14,7 +14,7 @@ public class Explosive : MonoBehaviour
         }
     }
 
-    private void OnTriggerstay(Collider other)
+    private void OnTriggerStay(Collider other)
     {
         
     }
